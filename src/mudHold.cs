@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class mudHold : StateMachineBehaviour
+{
+	override public void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+	{
+		animator.SetFloat("holdTimeLeft", (float) ((float) animator.GetFloat("holdTimeLeft") - Time.deltaTime));
+	}
+}

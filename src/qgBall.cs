@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class qgBall : StateMachineBehaviour
+{
+	override public void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
+	{
+		animator.SetInteger("sCode", (int) ((int) animator.GetInteger("sCode") + 1));
+	}
+}
