@@ -56,7 +56,7 @@ public class Default0Change : MonoBehaviour {
 
 			// In the non-FBX branch myMesh2 is not set here, so it must be assigned on the
 			// component.
-			myMesh2       = transform.GetChild(2).gameObject;
+			myMesh2       = transform.GetChild(3).gameObject;
 		}
 
 		meshRender       = (Renderer) myMesh.GetComponent("Renderer");
