@@ -8,6 +8,8 @@ public class AppEntitlementScript : MonoBehaviour
 {
 	void Awake ()
 	{
+		Oculus.Platform.Core.AsyncInitialize();
+		Oculus.Platform.Entitlements.IsUserEntitledToApplication().OnComplete(EntitlementCallback);
 	}
 
 	void EntitlementCallback (Oculus.Platform.Message msg)
