@@ -124,6 +124,7 @@ public class VecChangeSphere : MonoBehaviour {
 		
 		render.enabled = VectorChange.shouldRender;
 		
+		rotateDown();
 	}//End Update
 	
 	
