@@ -106,7 +106,6 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public Component GetComponentInChildren(Type type) => gameObject.GetComponentInChildren(type);
 	}
@@ -165,13 +164,9 @@ namespace UnityEngine
 	{
 		public enum Edge { Left, Right, Top, Bottom }
 
-		public float[] insets = new float[4];
-		public float[] sizes = new float[4];
-
+		/// <summary>Nothing is laid out here.</summary>
 		public void SetInsetAndSizeFromParentEdge(Edge edge, float inset, float size)
 		{
-			insets[(int) edge] = inset;
-			sizes[(int) edge] = size;
 		}
 	}
 }

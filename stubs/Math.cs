@@ -17,8 +17,6 @@ namespace UnityEngine
 		public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
 		public static Vector3 operator /(Vector3 a, float d) => new Vector3(a.x / d, a.y / d, a.z / d);
-
-		public override string ToString() => "(" + x + ", " + y + ", " + z + ")";
 	}
 
 	/// <summary>A rotation; Euler angles apply about z, then x, then y, as the engine does.</summary>
@@ -81,8 +79,6 @@ namespace UnityEngine
 		{
 			this.r = r; this.g = g; this.b = b; this.a = a;
 		}
-
-		public override string ToString() => "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")";
 	}
 
 	public static class Mathf
@@ -99,12 +95,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random generator = new System.Random();
-
-		public static void InitState(int seed)
-		{
-			generator = new System.Random(seed);
-		}
+		static readonly System.Random generator = new System.Random();
 
 		/// <summary>An int from min up to, not including, max.</summary>
 		public static int Range(int min, int max) => min < max ? generator.Next(min, max) : min;

@@ -56,7 +56,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum RuntimePlatform { LinuxPlayer, WindowsPlayer, OSXPlayer, Android, IPhonePlayer, tvOS, PS4 }
+	public enum RuntimePlatform { LinuxPlayer, Android, IPhonePlayer, tvOS, PS4 }
 
 	public static class Application
 	{

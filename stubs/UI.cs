@@ -68,7 +68,6 @@ namespace UnityEngine.UI
 
 	public class Image : Graphic
 	{
-		public Sprite sprite;
 	}
 
 	public class RawImage : Graphic

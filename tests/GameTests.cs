@@ -156,13 +156,13 @@ public class GameTests : SceneTest
 		Transform sphere = GameObject.Find("Sphere").transform;
 		Color color = VectorChange.render.material.color;
 		Assert.InRange(color.a, 0.6f, 0.7f);
-		Assert.Equal(VectorChange.myPosition.ToString(), sphere.position.ToString());
-		Assert.Equal((VectorChange.myLocalScale / 2f).ToString(), sphere.localScale.ToString());
-		Assert.Equal(color.ToString(), VecChangeSphere.render.material.color.ToString());
+		Assert.Equal(VectorChange.myPosition, sphere.position);
+		Assert.Equal(VectorChange.myLocalScale / 2f, sphere.localScale);
+		Assert.Equal(color, VecChangeSphere.render.material.color);
 		Assert.True(VecChangeSphere.render.enabled);
 		float[] turn = new float[3];
 		turn[VecChangeSphere.axisIx] = 18 * VecChangeSphere.rotRate;
-		Assert.Equal(Quaternion.Euler(turn[0], turn[1], turn[2]).eulerAngles.ToString(), sphere.eulerAngles.ToString());
+		Assert.Equal(Quaternion.Euler(turn[0], turn[1], turn[2]).eulerAngles, sphere.eulerAngles);
 		Assert.Equal(VecChangeSphere.bgColor, RenderSettings.skybox.GetColor("_Tint"));
 	}
 
