@@ -76,7 +76,10 @@ namespace UnityEngine
 			}
 			if (!playing) { return; }
 			position += seconds;
-			if (position >= clip.length) { Stop(); }
+			if (position >= clip.length) {
+				playing = false;
+				position = 0;
+			}
 		}
 	}
 }
