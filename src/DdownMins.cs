@@ -34,6 +34,9 @@ public class DdownMins : MonoBehaviour {
 			case 1:
 				BtnMenu.totalSecs = 300f;
 				break;
+			case 2:
+				BtnMenu.totalSecs = 450f;
+				break;
 			case 3:
 				BtnMenu.totalSecs = 600f;
 				break;

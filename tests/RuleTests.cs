@@ -5,17 +5,14 @@ using Xunit;
 public class RuleTests : SceneTest
 {
 	[Fact]
-	public void MinutesMapToSecondsAndAnIndexWithNoCaseKeepsTheLastTime()
+	public void EachMinutesEntryMapsToItsSeconds()
 	{
 		StartScene();
-		int[] index = { 0, 1, 3, 4, 5 };
-		float[] secs = { 60f, 300f, 600f, 900f, 1200f };
-		for (int i = 0; i < index.Length; i++) {
-			DdownMins.myDropdown.value = index[i];
+		float[] secs = { 60f, 300f, 450f, 600f, 900f, 1200f };
+		for (int i = secs.Length - 1; i >= 0; i--) {
+			DdownMins.myDropdown.value = i;
 			Assert.Equal(secs[i], BtnMenu.totalSecs);
 		}
-		DdownMins.myDropdown.value = 2;
-		Assert.Equal(1200f, BtnMenu.totalSecs);
 	}
 
 	[Fact]

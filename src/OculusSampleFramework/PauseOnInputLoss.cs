@@ -14,6 +14,12 @@ namespace OculusSampleFramework
             OVRManager.InputFocusLost += OnInputFocusLost;
         }
 
+        void OnDestroy()
+        {
+            OVRManager.InputFocusAcquired -= OnInputFocusAcquired;
+            OVRManager.InputFocusLost -= OnInputFocusLost;
+        }
+
         void OnInputFocusLost()
         {
             // A zero time scale makes Time.deltaTime zero, freezing every countdown until focus
