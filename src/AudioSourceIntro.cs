@@ -45,7 +45,7 @@ public class AudioSourceIntro : MonoBehaviour {
 		// Elapsed time comes from the audio sample position, not the wall clock, so postures stay
 		// in step with the narration. Example: 441000 samples at 44100 Hz gives 10 s, which is in
 		// the self phase (after 7.2 s).
-		tElapsedPlay = (float)myAudioSource.timeSamples / (float)myClip.frequency;
+		tElapsedPlay = (float)myAudioSource.timeSamples / myClip.frequency;
 		tElapsed     = tElapsedPlay;
 		if (tElapsed >= clipMaxTime) {//102
 			return;  //not playing any more
@@ -216,7 +216,7 @@ public class AudioSourceIntro : MonoBehaviour {
 		}
 		myAudioSource.Play();
 		// Any value of 0 or more enables Update.
-		clipStartTime = (float) Time.fixedUnscaledTime;
+		clipStartTime = Time.fixedUnscaledTime;
 
 		tElapsed     = 0f; //time since clip played
 		tElapsedPlay = 0f;

@@ -25,7 +25,7 @@ public class BtnMenu : MonoBehaviour {
 		myButton = (Button) this.GetComponent("Button");
 		myButton.onClick.AddListener(pushButton);  //call pushButton on click
 
-		myText = (Text)((Transform)transform).gameObject.GetComponentInChildren(typeof(Text));
+		myText = (Text)transform.gameObject.GetComponentInChildren(typeof(Text));
 		myText.text = "Menu";
 	}
 
@@ -95,7 +95,7 @@ public class BtnMenu : MonoBehaviour {
 
 	public static void startTimer() {
 		doingTimer   = true;
-		timeStarted  = (float) Time.fixedUnscaledTime;
+		timeStarted  = Time.fixedUnscaledTime;
 	}
 	public static void endTimer() {
 		doingTimer  = false;

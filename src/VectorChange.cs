@@ -116,14 +116,14 @@ public class VectorChange : MonoBehaviour
 			ImageMenu.sayMenuLine();
 		}
 		// While the intro, the menu or the options panel is showing, the game does nothing.
-		if (AudioSourceIntro.showingIntro || ImageMenu.imageMenuOn || (bool)togOptions.myIsOn)
+		if (AudioSourceIntro.showingIntro || ImageMenu.imageMenuOn || togOptions.myIsOn)
 		{
 			return;
 		}
 		// qCode 200 is set by qgEndRoutine, and an sCIdx of -1 is what mudNeutral and mudOut leave
 		// when a routine is over.
-		thisQCode = (int) Default0Change.anim.GetInteger("qCode");
-		thisSCode = (int) Default0Change.anim.GetInteger("sCode");
+		thisQCode = Default0Change.anim.GetInteger("qCode");
+		thisSCode = Default0Change.anim.GetInteger("sCode");
 		if (thisQCode == 200)
 		{
 			Explain.myText.text = "";
@@ -139,12 +139,12 @@ public class VectorChange : MonoBehaviour
 		{
 			// The user code goes back to 111 only on the first neutral frame, so one reading can
 			// be held for the rest of that neutral stretch.
-			if ((bool) Default0Change.anim.GetBool("neutralState") && (bool) newInGQNeutral)
+			if (Default0Change.anim.GetBool("neutralState") && newInGQNeutral)
 			{
 				newInGQNeutral = false;
-				thisUserSCode = (int) 111;
+				thisUserSCode = 111;
 			}
-			if ((bool)Default0Change.anim.GetBool("neutralState") == false)
+			if (Default0Change.anim.GetBool("neutralState") == false)
 			{
 				newInGQNeutral = true;
 			}
@@ -153,12 +153,12 @@ public class VectorChange : MonoBehaviour
 		}
 		if (thisQCode < 2 && thisSCode != 8 && thisSCode != 0 || thisQCode == 101)
 		{
-			delay = (float) Default0Change.anim.GetFloat("holdTimeLeft");
+			delay = Default0Change.anim.GetFloat("holdTimeLeft");
 			if (delay >= 0.0f)
 			{
 				// pct rises from 0 to 1 and falls back to 0 as delay goes from 2 to 0, peaking
 				// when delay equals midDelayTime (delay 1.5 gives 0.5, delay 1 gives 1).
-				pct = ((float) (midDelayTime - Mathf.Abs((float) (midDelayTime - delay)))) / midDelayTime;
+				pct = (midDelayTime - Mathf.Abs(midDelayTime - delay)) / midDelayTime;
 			}
 			if (thisQCode == 101)
 			{
@@ -166,11 +166,11 @@ public class VectorChange : MonoBehaviour
 				// back to 2, and the exact value 2 starts the next posture below.
 				if (delay >= 0.0f)
 				{
-					Default0Change.anim.SetFloat("holdTimeLeft", (float)Default0Change.anim.GetFloat("holdTimeLeft") - Time.deltaTime);
+					Default0Change.anim.SetFloat("holdTimeLeft", Default0Change.anim.GetFloat("holdTimeLeft") - Time.deltaTime);
 				}
 				else
 				{
-					Default0Change.anim.SetFloat("holdTimeLeft", (float) 2f);
+					Default0Change.anim.SetFloat("holdTimeLeft", 2f);
 				}
 			}
 			if (thisQCode != 10)
@@ -181,7 +181,7 @@ public class VectorChange : MonoBehaviour
 			// reached by counting down.
 			if (delay == 2.0f)
 			{
-				sCode = (int) Default0Change.anim.GetInteger("sCode");
+				sCode = Default0Change.anim.GetInteger("sCode");
 				if (thisQCode == 101)
 				{
 					postureCount++;
@@ -192,8 +192,8 @@ public class VectorChange : MonoBehaviour
 					// the animator shows the target posture.
 					if (ddMode.value == 1)
 					{
-						thisUserSCode = (int) sCode;
-						Default0Change.anim.SetInteger("sCode", (int) thisUserSCode);
+						thisUserSCode = sCode;
+						Default0Change.anim.SetInteger("sCode", thisUserSCode);
 					}
 					getUnityXYZ();
 					Default0Change.anim.SetFloat("userHold", -1f);
@@ -202,13 +202,13 @@ public class VectorChange : MonoBehaviour
 					pointWon = false;
 					saidRelax = false;
 					saidYang = false;
-					if ((bool) TogVoice.myToggle.isOn)
+					if (TogVoice.myToggle.isOn)
 					{
 						if (ddMode.value == 0)
 						{
 							if (!Explain.myVoiceSource.isPlaying)
 							{
-								Explain.sayMF((AudioClip) Explain.myAlerts[alertIx], (AudioClip) Explain.myAlertsF[alertIx]);
+								Explain.sayMF(Explain.myAlerts[alertIx], Explain.myAlertsF[alertIx]);
 							}
 						}
 						else
@@ -217,25 +217,25 @@ public class VectorChange : MonoBehaviour
 							{
 								switch (UnityEngine.Random.Range(0, 5))
 								{
-									case (int) 0:
-										Explain.sayMF((AudioClip) Explain.myElements[alertIx], (AudioClip) Explain.myElementsF[alertIx]);
+									case 0:
+										Explain.sayMF(Explain.myElements[alertIx], Explain.myElementsF[alertIx]);
 										break;
 
-									case (int) 1:
-										Explain.sayMF((AudioClip) Explain.myYang[alertIx], (AudioClip) Explain.myYangF[alertIx]);
+									case 1:
+										Explain.sayMF(Explain.myYang[alertIx], Explain.myYangF[alertIx]);
 										saidYang = true;
 										break;
 
-									case (int) 2:
-										Explain.sayMF((AudioClip) Explain.myAlerts[alertIx], (AudioClip) Explain.myAlertsF[alertIx]);
+									case 2:
+										Explain.sayMF(Explain.myAlerts[alertIx], Explain.myAlertsF[alertIx]);
 										break;
 
-									case (int) 3:
-										Explain.sayMF((AudioClip) Explain.myLowMoves[alertIx], (AudioClip) Explain.myLowMovesF[alertIx]);
+									case 3:
+										Explain.sayMF(Explain.myLowMoves[alertIx], Explain.myLowMovesF[alertIx]);
 										break;
 
-									case (int) 4:
-										Explain.sayMF((AudioClip) Explain.myMoveNames[alertIx], (AudioClip) Explain.myMoveNamesF[alertIx]);
+									case 4:
+										Explain.sayMF(Explain.myMoveNames[alertIx], Explain.myMoveNamesF[alertIx]);
 										break;
 								}
 							}
@@ -243,7 +243,7 @@ public class VectorChange : MonoBehaviour
 					}
 				}
 				midDelayTime = 1f;
-				if ((bool) Default0Change.anim.GetBool("sit"))
+				if (Default0Change.anim.GetBool("sit"))
 				{
 					origY = 1f;
 					origZ = -0.5f;
@@ -265,7 +265,7 @@ public class VectorChange : MonoBehaviour
 			{
 				if (saidYang)
 				{
-					Explain.sayMF((AudioClip) Explain.myYin[alertIx], (AudioClip) Explain.myYinF[alertIx]);
+					Explain.sayMF(Explain.myYin[alertIx], Explain.myYinF[alertIx]);
 				}
 				else
 				{
@@ -274,19 +274,19 @@ public class VectorChange : MonoBehaviour
 						int n = UnityEngine.Random.Range(0, 3);
 						if (n == 0)
 						{
-							Explain.sayMF((AudioClip) Explain.myTeach[4], (AudioClip) Explain.myTeachF[4]);
+							Explain.sayMF(Explain.myTeach[4], Explain.myTeachF[4]);
 						}
 						else
 						{
 							if (n == 1)
 							{
-								Explain.sayMF((AudioClip) Explain.myTeach[5], (AudioClip) Explain.myTeachF[5]);
+								Explain.sayMF(Explain.myTeach[5], Explain.myTeachF[5]);
 							}
 							else
 							{
 								if (n == 2)
 								{
-									Explain.sayMF((AudioClip) Explain.myTeach[6], (AudioClip) Explain.myTeachF[6]);
+									Explain.sayMF(Explain.myTeach[6], Explain.myTeachF[6]);
 								}
 							}
 						}
@@ -302,7 +302,7 @@ public class VectorChange : MonoBehaviour
 		{
 			shouldRender = false;
 			render.enabled = false;
-			pct = (float) 0f;
+			pct = 0f;
 		}
 	}
 
@@ -358,7 +358,7 @@ public class VectorChange : MonoBehaviour
 		else
 		{
 			x = Mathf.Floor((float) sCode / 100);
-			z = Mathf.Floor(((float)sCode - (100f * x)) / 10f);
+			z = Mathf.Floor((sCode - (100f * x)) / 10f);
 			// The last digit is used as the height and the middle digit as depth, so a code is
 			// read as x, z, y.
 			y = sCode - (100f * x) - (10f * z);
@@ -490,7 +490,7 @@ public class VectorChange : MonoBehaviour
 				}
 				alertIx = 5;
 				z = z + 1;
-				y = (float) (y + 0.5f);
+				y = y + 0.5f;
 				return;
 			
 			case 122:
@@ -561,21 +561,21 @@ public class VectorChange : MonoBehaviour
 			{
 				// Each axis keeps its summed size and takes the sign most samples agreed on, so
 				// brief jitter does not flip the direction.
-				sign.x = Mathf.Sign((float)sumSigns.x) * sumAbsAccel.x;
-				sign.y = Mathf.Sign((float)sumSigns.y) * sumAbsAccel.y;
-				sign.z = Mathf.Sign((float)sumSigns.z) * sumAbsAccel.z;
+				sign.x = Mathf.Sign(sumSigns.x) * sumAbsAccel.x;
+				sign.y = Mathf.Sign(sumSigns.y) * sumAbsAccel.y;
+				sign.z = Mathf.Sign(sumSigns.z) * sumAbsAccel.z;
 			}
 			if (Rules.myPlatform == MyPlatform.IOS)
 			{
-				sign.x = Mathf.Sign((float)sumSigns.x) * sumAbsAccel.x;
+				sign.x = Mathf.Sign(sumSigns.x) * sumAbsAccel.x;
 				// On iOS the y and z sums are swapped and negated.
-				sign.z = -Mathf.Sign((float)sumSigns.y) * sumAbsAccel.y;
-				sign.y = -Mathf.Sign((float)sumSigns.z) * sumAbsAccel.z;
+				sign.z = -Mathf.Sign(sumSigns.y) * sumAbsAccel.y;
+				sign.y = -Mathf.Sign(sumSigns.z) * sumAbsAccel.z;
 			}
 			a = 1;
 			b = 1;
 			c = 1;
-			isAccelInput = (bool)Rules.myPlatformIsMobile;
+			isAccelInput = Rules.myPlatformIsMobile;
 			if (!isAccelInput)
 			{
 				rawX = (int) (Input.GetAxisRaw("Horizontal") + 1f);
@@ -696,7 +696,7 @@ public class VectorChange : MonoBehaviour
 					}
 				}
 			}
-			if ((bool) Default0Change.anim.GetBool("neutralState"))
+			if (Default0Change.anim.GetBool("neutralState"))
 			{
 				thisUserSCode = a * 100 + b * 10 + c;
 				// A reading of 120 counts as 131 while the target is 131, because the two are not
@@ -715,12 +715,12 @@ public class VectorChange : MonoBehaviour
 		{
 			sign = Vector3.zero;
 			accel = Input.acceleration;
-			sumSigns.x = sumSigns.x + Mathf.Sign((float)accel.x);
-			sumSigns.y = sumSigns.y + Mathf.Sign((float)accel.y);
-			sumSigns.z = sumSigns.z + Mathf.Sign((float)accel.z);
-			sumAbsAccel.x = sumAbsAccel.x + Mathf.Abs((float)accel.x);
-			sumAbsAccel.y = sumAbsAccel.y + Mathf.Abs((float)accel.y);
-			sumAbsAccel.z = sumAbsAccel.z + Mathf.Abs((float)accel.z);
+			sumSigns.x = sumSigns.x + Mathf.Sign(accel.x);
+			sumSigns.y = sumSigns.y + Mathf.Sign(accel.y);
+			sumSigns.z = sumSigns.z + Mathf.Sign(accel.z);
+			sumAbsAccel.x = sumAbsAccel.x + Mathf.Abs(accel.x);
+			sumAbsAccel.y = sumAbsAccel.y + Mathf.Abs(accel.y);
+			sumAbsAccel.z = sumAbsAccel.z + Mathf.Abs(accel.z);
 			totSamples++;
 		}
 	}
@@ -740,12 +740,12 @@ public class VectorChange : MonoBehaviour
 			}
 			else
 			{
-				Default0Change.anim.SetInteger("sCode", (int) thisUserSCode);
+				Default0Change.anim.SetInteger("sCode", thisUserSCode);
 			}
 		}
 		else
 		{
-			Default0Change.anim.SetInteger("sCode", (int) thisUserSCode);
+			Default0Change.anim.SetInteger("sCode", thisUserSCode);
 		}
 		if (!saidRelax)
 		{
@@ -753,7 +753,7 @@ public class VectorChange : MonoBehaviour
 			{
 				if (sCode == 131)
 				{
-					if (thisUserSCode == 111 && (bool) compared == false && delay < 0.9f)
+					if (thisUserSCode == 111 && compared == false && delay < 0.9f)
 					{
 						winAPoint();
 						compared = true;
@@ -763,7 +763,7 @@ public class VectorChange : MonoBehaviour
 				{
 					if (sCode == 111 || sCode == 444)
 					{
-						if (thisUserSCode == 111 && (bool) compared == false && delay < 0.9f)
+						if (thisUserSCode == 111 && compared == false && delay < 0.9f)
 						{
 							winAPoint();
 							compared = true;
@@ -771,7 +771,7 @@ public class VectorChange : MonoBehaviour
 					}
 					else
 					{
-						if (sCode == thisUserSCode && (bool) compared == false && delay < 0.9f)
+						if (sCode == thisUserSCode && compared == false && delay < 0.9f)
 						{
 							winAPoint();
 							compared = true;
@@ -783,7 +783,7 @@ public class VectorChange : MonoBehaviour
 			{
 				if (sCode == 111 || sCode == 444)
 				{
-					if (thisUserSCode == 111 && (bool) compared == false && delay < 0.9f)
+					if (thisUserSCode == 111 && compared == false && delay < 0.9f)
 					{
 						winAPoint();
 						compared = true;
@@ -791,7 +791,7 @@ public class VectorChange : MonoBehaviour
 				}
 				else
 				{
-					if (sCode == thisUserSCode && (bool) compared == false && delay < 0.9f)
+					if (sCode == thisUserSCode && compared == false && delay < 0.9f)
 					{
 						winAPoint();
 						compared = true;
@@ -805,17 +805,17 @@ public class VectorChange : MonoBehaviour
 		{
 			if (!isAccelInput || thisUserSCode == 111)
 			{
-				Explain.sayMF((AudioClip) Explain.myTeach[2], (AudioClip) Explain.myTeachF[2]);
+				Explain.sayMF(Explain.myTeach[2], Explain.myTeachF[2]);
 			}
 			else
 			{
 				if (Rules.myPlatform == MyPlatform.IOS)
 				{
-					Explain.sayMF((AudioClip) Explain.myTeach[8], (AudioClip) Explain.myTeachF[8]);
+					Explain.sayMF(Explain.myTeach[8], Explain.myTeachF[8]);
 				}
 				else
 				{
-					Explain.sayMF((AudioClip) Explain.myTeach[3], (AudioClip) Explain.myTeachF[3]);
+					Explain.sayMF(Explain.myTeach[3], Explain.myTeachF[3]);
 				}
 			}
 			saidRelax = true;
@@ -829,21 +829,21 @@ public class VectorChange : MonoBehaviour
 		{
 			if (!isAccelInput || thisUserSCode == 111)
 			{
-				Explain.sayMF((AudioClip) Explain.myTeach[0], (AudioClip) Explain.myTeachF[0]);
+				Explain.sayMF(Explain.myTeach[0], Explain.myTeachF[0]);
 			}
 			else
 			{
 				if (Rules.myPlatform == MyPlatform.IOS)
 				{
-					Explain.sayMF((AudioClip) Explain.myTeach[7], (AudioClip) Explain.myTeachF[7]);
+					Explain.sayMF(Explain.myTeach[7], Explain.myTeachF[7]);
 				}
 				else
 				{
-					Explain.sayMF((AudioClip) Explain.myTeach[1], (AudioClip) Explain.myTeachF[1]);
+					Explain.sayMF(Explain.myTeach[1], Explain.myTeachF[1]);
 				}
 			}
 		}
-		Explain.myNoteSource.PlayOneShot((AudioClip) Explain.myNotes[6], 1f);
+		Explain.myNoteSource.PlayOneShot(Explain.myNotes[6], 1f);
 		pointWon = true;
 		if (sCode == 111 || sCode == 444)
 		{
@@ -862,14 +862,14 @@ public class VectorChange : MonoBehaviour
 	/// </summary>
 	public static Vector3[] allXyzCodes = new Vector3 [] {new Vector3(0f, 1f, 1f), new Vector3(2f, 1f, 1f), new Vector3(1f, 1f, 1f), new Vector3(1f, 3f, 1f), new Vector3(4f, 4f, 4f), new Vector3(1f, 2f, 2f), new Vector3(1f, 2f, 0f), new Vector3(1f, 0f, 2f), new Vector3(1f, 0f, 0f)};
 	public static Vector3[] shuffledXyzCodes;
-	public static int shuffleIx = (int) 0;
-	public static bool hasBeenShuffled = (bool) false;
+	public static int shuffleIx = 0;
+	public static bool hasBeenShuffled = false;
 	public static int i;
 	public static int ixA;
 	public static int ixB;
 	public static Vector3 holdVector3;
-	public static int postureCount = (int) 0;
-	public static int maxPostures = (int) 18;
+	public static int postureCount = 0;
+	public static int maxPostures = 18;
 
 	public static void swapXyzCodes()
 	{
@@ -896,15 +896,15 @@ public class VectorChange : MonoBehaviour
 	{
 		// A new shuffle is made after all nine entries have been used, so each posture comes once
 		// per round of nine.
-		if (!hasBeenShuffled || (int) shuffleIx > 8)
+		if (!hasBeenShuffled || shuffleIx > 8)
 		{
 			shuffleCodes();
 		}
-		x = (float) shuffledXyzCodes[(int) shuffleIx].x;
-		y = (float) shuffledXyzCodes[(int) shuffleIx].y;
-		z =  (float) shuffledXyzCodes[(int) shuffleIx].z;
-		shuffleIx = (int) ((int) shuffleIx + 1);
-		thisSCode = (int) ((int) ((float) x * 100f) + (int) ((float) y * 10f) + (int) z);
-		sCode = (int) thisSCode;
+		x = shuffledXyzCodes[shuffleIx].x;
+		y = shuffledXyzCodes[shuffleIx].y;
+		z = shuffledXyzCodes[shuffleIx].z;
+		shuffleIx++;
+		thisSCode = (int) (x * 100f) + (int) (y * 10f) + (int) z;
+		sCode = thisSCode;
 	}
 }

@@ -6,22 +6,22 @@ using UnityEngine.UI;
 public class audioSourceMusic : MonoBehaviour
 {
 	public static AudioSource myAudioSource;
-	public static object[] myEnvSound;
-	public static int soundIx = (int) 0;
+	public static AudioClip[] myEnvSound;
+	public static int soundIx = 0;
 	public static bool musicOn = true;
-	public static float musicTime = (float) 0f;
-	public static float volMax = (float) 0.2f;
+	public static float musicTime = 0f;
+	public static float volMax = 0.2f;
 	public static Toggle myToggle;
 
 	public virtual void Start()
 	{
 		myAudioSource = (AudioSource) GetComponent("AudioSource");
-		myEnvSound = new object[] {Resources.Load("jg01") as AudioClip, Resources.Load("jg02") as AudioClip, Resources.Load("jg03") as AudioClip, Resources.Load("jg04") as AudioClip, Resources.Load("jg05") as AudioClip, Resources.Load("jg06") as AudioClip, Resources.Load("jg07") as AudioClip};
+		myEnvSound = new AudioClip[] {Resources.Load("jg01") as AudioClip, Resources.Load("jg02") as AudioClip, Resources.Load("jg03") as AudioClip, Resources.Load("jg04") as AudioClip, Resources.Load("jg05") as AudioClip, Resources.Load("jg06") as AudioClip, Resources.Load("jg07") as AudioClip};
 	}
 
 	public virtual void Update()
 	{
-		if ((bool) musicOn && Time.fixedUnscaledTime - musicTime > 70f)
+		if (musicOn && Time.fixedUnscaledTime - musicTime > 70f)
 		{
 			startMusic();
 		}
@@ -40,15 +40,15 @@ public class audioSourceMusic : MonoBehaviour
 	public static void startMusic()
 	{
 		Debug.Log("START MUSIC @ musicTime =" + musicTime);
-		musicTime = (float) Time.fixedUnscaledTime;
+		musicTime = Time.fixedUnscaledTime;
 		myAudioSource.Stop();
-		myAudioSource.PlayOneShot((AudioClip) myEnvSound[(int) soundIx], 1f);
+		myAudioSource.PlayOneShot(myEnvSound[soundIx], 1f);
 		// Steps forward by 1 to 3 tracks and wraps to 0 past index 6, so the same track never
 		// plays twice in a row.
-		soundIx = (int) ((int) soundIx + UnityEngine.Random.Range(1, 4));
-		if ((int) soundIx > 6)
+		soundIx = soundIx + UnityEngine.Random.Range(1, 4);
+		if (soundIx > 6)
 		{
-			soundIx = (int) 0;
+			soundIx = 0;
 		}
 	}
 }

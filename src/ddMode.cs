@@ -18,9 +18,9 @@ public class ddMode : MonoBehaviour
 	{
 	}
 
-	public static void valueChanged(int n = (int) 0)
+	public static void valueChanged(int n = 0)
 	{
-		value = (int) myDropdown.value;
+		value = myDropdown.value;
 		setUpThisMode();
 	}
 
@@ -30,26 +30,26 @@ public class ddMode : MonoBehaviour
 		Rules.valueChanged();
 		DropdownScript.valueChanged(0);
 		SliderScript.valueChange(0f);
-		if ((bool) Explain.myVoiceSource.isPlaying)
+		if (Explain.myVoiceSource.isPlaying)
 		{
 			Explain.myVoiceSource.Stop();
 		}
 		// Both flags are set so that no leftover coaching line from the previous mode is spoken.
 		VectorChange.saidRelax = true;
 		VectorChange.saidYang = true;
-		if ((int)value == 0)
+		if (value == 0)
 		{
 			Default0Change.anim.SetInteger("qCode", 100);
 		}
 		else
 		{
-			if ((int) value == 1)
+			if (value == 1)
 			{
 				Default0Change.anim.SetInteger("qCode", 100);
 			}
 			else
 			{
-				if ((int) value == 2)
+				if (value == 2)
 				{
 					Default0Change.anim.SetInteger("qCode", 2);
 					Default0Change.anim.SetBool("startRoutine", true);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class mudNeutral : StateMachineBehaviour
 {
-	private int[] sCodeArr = new int[] {(int) 1, (int) 2, (int) 3, (int) 4, (int) 5, (int) 6, (int) 7, (int) 8};
+	private int[] sCodeArr = new int[] {1, 2, 3, 4, 5, 6, 7, 8};
 	private int sCIdx;
 
 	override public void OnStateEnter(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
@@ -11,19 +11,19 @@ public class mudNeutral : StateMachineBehaviour
 		// sCIdx starts at -1, so the first entry shows step 1; the sCIdx at the end resets the
 		// cycle.
 		sCIdx++;
-		animator.SetInteger("sCode", (int) sCodeArr[(int) sCIdx]);
-		animator.SetFloat("holdTimeLeft", (float) 2f);
+		animator.SetInteger("sCode", sCodeArr[sCIdx]);
+		animator.SetFloat("holdTimeLeft", 2f);
 		Debug.Log("mudra sCIdx=" + sCIdx + " sCode=" + animator.GetInteger("sCode") + " holdTimeLeft=" + animator.GetFloat("holdTimeLeft"));
-		if ((int) sCodeArr[(int) sCIdx] == 8)
+		if (sCodeArr[sCIdx] == 8)
 		{
-			animator.SetInteger("qCode", (int) 0);
-			sCIdx = (int) -1;
+			animator.SetInteger("qCode", 0);
+			sCIdx = -1;
 			animator.SetInteger("sCIdx", -1);
 		}
 	}
 
 	override public void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
 	{
-		animator.SetInteger("sCIdx", (int) sCIdx);
+		animator.SetInteger("sCIdx", sCIdx);
 	}
 }

@@ -4,6 +4,6 @@ public class qgBall : StateMachineBehaviour
 {
 	override public void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
 	{
-		animator.SetInteger("sCode", (int) ((int) animator.GetInteger("sCode") + 1));
+		animator.SetInteger("sCode", animator.GetInteger("sCode") + 1);
 	}
 }

@@ -9,6 +9,6 @@ public class qgHold : StateMachineBehaviour
 
 	override public void OnStateUpdate(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
 	{
-		animator.SetFloat("holdTimeLeft", (float) ((float) animator.GetFloat("holdTimeLeft") - Time.deltaTime));
+		animator.SetFloat("holdTimeLeft", animator.GetFloat("holdTimeLeft") - Time.deltaTime);
 	}
 }
