@@ -50,7 +50,7 @@ public class Default0Change : MonoBehaviour {
 		else {  //FBX
 			// Finds the ball by child index at each level, so reordering the FBX hierarchy breaks
 			// this path.
-			myBall = transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.GetChild(2).gameObject.transform.GetChild(0).gameObject.transform.GetChild(1).gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject.transform.GetChild(0).gameObject;
+			myBall = transform.GetChild(0).GetChild(0).GetChild(0).GetChild(2).GetChild(0).GetChild(1).GetChild(0).GetChild(0).GetChild(0).GetChild(0).gameObject;
 
 			myMesh       = transform.GetChild(2).gameObject;
 

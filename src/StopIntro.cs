@@ -38,7 +38,7 @@ public class StopIntro : MonoBehaviour {
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Left, 0, 190);
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Right, 15, 190);
 		// Relies on child order: child 0 of child 0 is the scrolled content.
-		rectTransform2 = myText.transform.GetChild(0).gameObject.transform.GetChild(0).GetComponent<RectTransform>(); //content of scolling area
+		rectTransform2 = myText.transform.GetChild(0).GetChild(0).GetComponent<RectTransform>(); //content of scolling area
 			rectTransform2.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Left, 10, 190); //margin
 
 		

@@ -114,9 +114,8 @@ public class VecChangeSphere : MonoBehaviour {
 		
 		// Alpha is copied again separately; the assignment above already carries it, so this keeps
 		// the fade matching.
-		float myA = VectorChange.render.material.color.a;
 		Color myC = render.material.color;
-		myC.a = myA;
+		myC.a = VectorChange.render.material.color.a;
 		render.material.color = myC;
 		
 		

@@ -310,23 +310,11 @@ public class VectorChange : MonoBehaviour
 	{
 		// The target is placed from the origin plus half of each scaled offset, and then made
 		// fully transparent until growShrink fades it in.
-		float dX = origX + (x / 2f);
-		Vector3 pX = transform.position;
-		pX.x = dX;
-		transform.position = pX;
-		float dZ = origZ + (z / 2f);
-		Vector3 pZ = transform.position;
-		pZ.z = dZ;
-		transform.position = pZ;
-		float dY = origY + (y / 2f);
-		Vector3 pY = transform.position;
-		pY.y = dY;
-		transform.position = pY;
+		transform.position = new Vector3(origX + (x / 2f), origY + (y / 2f), origZ + (z / 2f));
 		render.material.color = vecColor;
 		
-		int alpha = 0;
 		Color tempColor = render.material.color;
-		tempColor.a = alpha;
+		tempColor.a = 0f;
 		render.material.color = tempColor;
 	}
 
@@ -334,9 +322,8 @@ public class VectorChange : MonoBehaviour
 	{
 		// Alpha and scale both follow pct, so the sphere is largest and most opaque at the middle
 		// of the hold (at pct 1 that is alpha 0.7 and scale 2r).
-		float tempAlpha = pct * 0.7f;
 		Color tempColor = render.material.color;
-		tempColor.a = tempAlpha;
+		tempColor.a = pct * 0.7f;
 		render.material.color = tempColor;
 		transform.localScale = new Vector3(pct * r, pct * r, pct * r);
 		transform.localScale *= 2f;
@@ -534,8 +521,7 @@ public class VectorChange : MonoBehaviour
 	/// </summary>
 	public virtual string numfmt(float x)
 	{
-		String s = null;
-		s = x.ToString("0000");
+		string s = x.ToString("0000");
 		if (x >= 0f)
 		{
 			s = " " + s;
@@ -553,8 +539,7 @@ public class VectorChange : MonoBehaviour
 		var a = 0;
 		var b = 0;
 		var c = 0;
-		Vector3 sign;
-		sign = default(Vector3);
+		Vector3 sign = default(Vector3);
 		if (totSamples == numSamples)
 		{
 			if (Rules.myPlatform == MyPlatform.ANDROID)
@@ -713,7 +698,6 @@ public class VectorChange : MonoBehaviour
 		}
 		else
 		{
-			sign = Vector3.zero;
 			accel = Input.acceleration;
 			sumSigns.x = sumSigns.x + Mathf.Sign(accel.x);
 			sumSigns.y = sumSigns.y + Mathf.Sign(accel.y);
