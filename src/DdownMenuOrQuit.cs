@@ -24,7 +24,7 @@ public class DdownMenuOrQuit : MonoBehaviour {
 	/// The argument is ignored and the dropdown value is read instead. Values other than 0 and 1
 	/// leave quitWhenDone unchanged.
 	/// </summary>
-	public static void valueChanged(int foo) {
+	public static void valueChanged(int index) {
 		value = myDropdown.value;
 		switch (value) {
 			case 0: //back to menu when timer ends

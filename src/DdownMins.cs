@@ -25,7 +25,7 @@ public class DdownMins : MonoBehaviour {
 	/// The argument is ignored. An index with no case leaves totalSecs as it was. Example: index 4
 	/// gives 900 s, which is 15 minutes.
 	/// </summary>
-	public static void valueChanged(int foo) {
+	public static void valueChanged(int index) {
 		value = myDropdown.value;
 		switch (value) {
 			case 0:

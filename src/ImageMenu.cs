@@ -14,7 +14,7 @@ public class ImageMenu : MonoBehaviour {
 		btnMenu;
 	public static Button btn1Button,btnA1Button,btnAGoButton;
 	public static GameObject myTitle, myAvatarExplain,
-		myText;// holds scrolling text in ScrollView >> myScrollPanel >> myText
+		myScrollView;// holds scrolling text in ScrollView >> myScrollPanel >> myText
 	public static ScrollRect scrollRect;
 	public static Scrollbar myScrollbar;
 	public static RectTransform rectTransform,rectTransform2;
@@ -45,10 +45,10 @@ public class ImageMenu : MonoBehaviour {
 		btnMenu 	= GameObject.Find("BtnMenu");
 		myTitle 	= GameObject.Find("TextTitle");
 		myAvatarExplain= GameObject.Find("TextAvatar");
-		myText 		= GameObject.Find("Scroll View");
-		scrollRect 	= (ScrollRect)myText.GetComponent("ScrollRect");// holds scroll items
+		myScrollView	= GameObject.Find("Scroll View");
+		scrollRect 	= (ScrollRect)myScrollView.GetComponent("ScrollRect");// holds scroll items
 		// Relies on child order: the third child of "Scroll View" must carry the Scrollbar.
-		myScrollbar	= (Scrollbar)myText.transform.GetChild(2).gameObject.GetComponent("Scrollbar");
+		myScrollbar	= (Scrollbar)myScrollView.transform.GetChild(2).gameObject.GetComponent("Scrollbar");
 		txtMMTitle	= GameObject.Find("TextMMTitle");
 		txtMMTime	= GameObject.Find("TextMMTime");
 		txtMMWhenFinished= GameObject.Find("TextMMWhenFinished");
@@ -193,7 +193,7 @@ public class ImageMenu : MonoBehaviour {
 	/* Scroll view / Intro / ColorInfo */
 	public static void showScrollView(){
 		showingScrollView = true;
-		myText.SetActive(true);
+		myScrollView.SetActive(true);
 		// Reset on every open so earlier scrolling does not carry over.
 		myScrollbar.value = 1;//force it to top = 1, bottom = 0
 		btnMenu.SetActive(true);
@@ -205,7 +205,7 @@ public class ImageMenu : MonoBehaviour {
 	}
 	public static void hideScrollView(){
 		showingScrollView = false;
-		myText.SetActive(false);
+		myScrollView.SetActive(false);
 	}
 	
 	/* Choose avatar */

@@ -24,7 +24,7 @@ public class SliderScript : MonoBehaviour {
 	/// <summary>
 	/// The argument is ignored and the slider's value is read instead.
 	/// </summary>
-	public static void valueChange(float foo) {
+	public static void valueChange(float value) {
 		myValue = mySlider.value;
 		changePause();
 	}

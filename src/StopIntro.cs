@@ -10,7 +10,7 @@ public class StopIntro : MonoBehaviour {
 	public static bool showingIntro = true; //this will style the display, start and end movie
 	
 	public static Button myButton;
-	public static GameObject myText;
+	public static GameObject myScrollView;
 	public static ScrollRect scrollRect;
 
 	public static RectTransform rectTransform;
@@ -27,18 +27,18 @@ public class StopIntro : MonoBehaviour {
 		myButton  = (Button)GetComponent("Button");
 		myButton.onClick.AddListener(pushButton);
 		
-		myText = GameObject.Find("ScrollIntro");
+		myScrollView = GameObject.Find("ScrollIntro");
 		
-		scrollRect = (ScrollRect)myText.GetComponent("ScrollRect");
+		scrollRect = (ScrollRect)myScrollView.GetComponent("ScrollRect");
 		// Relies on child order under ScrollIntro: index 2 must be the vertical scrollbar.
-		vScrollBar = (Scrollbar)myText.transform.GetChild(2).gameObject.GetComponent("Scrollbar");
+		vScrollBar = (Scrollbar)myScrollView.transform.GetChild(2).gameObject.GetComponent("Scrollbar");
 		rectTransform = scrollRect.viewport.GetComponent<RectTransform>();
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Bottom, 0, 190);
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Top, 0, 190);
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Left, 0, 190);
 			rectTransform.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Right, 15, 190);
 		// Relies on child order: child 0 of child 0 is the scrolled content.
-		rectTransform2 = myText.transform.GetChild(0).GetChild(0).GetComponent<RectTransform>(); //content of scolling area
+		rectTransform2 = myScrollView.transform.GetChild(0).GetChild(0).GetComponent<RectTransform>(); //content of scolling area
 			rectTransform2.SetInsetAndSizeFromParentEdge(RectTransform.Edge.Left, 10, 190); //margin
 
 		
